@@ -1,0 +1,19 @@
+using Xamarin.Forms;
+
+namespace BeautyApp
+{
+	public class Mirror : ContentPage
+	{
+		/// <summary>
+		/// Only sets the title and reports the screen view.
+		/// </summary>
+		public Mirror()
+		{
+			Title = Resx.AppResources.Mirror;
+
+			// Track event
+			var analytics = DependencyService.Get<IAnalytics>();
+			analytics.Track("Spiegel");
+		}
+	}
+}

@@ -1,0 +1,69 @@
+using Xamarin.Forms;
+using BeautyApp.Resx;
+
+namespace BeautyApp
+{
+	/// <summary>
+	/// Page with two buttons that both open the consultant list for voting; they differ only in the
+	/// last-activity flag passed on.
+	/// </summary>
+	public class Voting : ContentPage
+	{
+		public Voting()
+		{
+            Title = AppResources.Voting;
+            Padding = new Thickness(Config.DEFAULT_PADDING);
+
+            //ShowAll and ShowLastActiv Buttons
+            ButtonGrid SecondActionButtonGrid = new ButtonGrid();
+            Button ShowAllButton = new Xamarin.Forms.Button
+            {
+                Text = AppResources.ShowAllConsulants,
+                Command = new Command(() => OnShowAllClicked()),
+                Style = Helper.PurpleButton
+            };
+            // Column 1 is used so the button sits in the middle column of the ButtonGrid, as on
+            // the other pages.
+            SecondActionButtonGrid.Children.Add(ShowAllButton, 1, 0);
+
+            ButtonGrid ThirdActionButtonGrid = new ButtonGrid();
+            Button ShowLastActionButton = new Xamarin.Forms.Button
+            {
+                Text = AppResources.ShowOnlyLastActivity,
+                Command = new Command(() => OnShowOnlyLastActivity()),
+                Style = Helper.PurpleButton
+            };
+            ThirdActionButtonGrid.Children.Add(ShowLastActionButton, 1, 0);
+
+            StackLayout VotingLayout = new StackLayout();
+            VotingLayout.Children.Add(SecondActionButtonGrid);
+            VotingLayout.Children.Add(new SpacerLabel());
+            VotingLayout.Children.Add(ThirdActionButtonGrid);
+            Content = VotingLayout; 
+
+            DependencyService.Get<IAnalytics>().Track("Voting");
+		}
+
+        /// <summary>
+        /// Request type 4 is shared by both buttons; only the boolean passed to ConsulantList tells
+        /// the lists apart.
+        /// </summary>
+        private void OnShowAllClicked()
+        {
+            RequestViewModel ConsulantRequest = new RequestViewModel();
+            ConsulantRequest.RequestType = 4;
+            Navigation.PushAsync(new ConsulantList(ConsulantRequest, false, null));
+        }
+
+        /// <summary>
+        /// Same request as OnShowAllClicked, but passes true so the list shows only recent
+        /// activity.
+        /// </summary>
+        private void OnShowOnlyLastActivity()
+        {
+            RequestViewModel ConsulantRequest = new RequestViewModel();
+            ConsulantRequest.RequestType = 4;
+            Navigation.PushAsync(new ConsulantList(ConsulantRequest, true, null));
+        }
+    }
+}
