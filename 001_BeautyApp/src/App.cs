@@ -8,7 +8,6 @@ using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
 using SQLite.Net;
 using Xamarin;
-using Microsoft.WindowsAzure.MobileServices.SQLiteStore;
 using BeautyApp.Resx;
 using System.Globalization;
 namespace BeautyApp

@@ -121,8 +121,8 @@ namespace BeautyApp
                     ToolbarItems.Add(new ToolbarItem(BeautyApp.Resx.AppResources.OrderNow, null, () =>
                     {
                         var currentRequestViewModel = new RequestViewModel();
-                        currentRequestViewModel.RequestType = (int)Config.RequestPageType.shop;
-                        this.Navigation.PushAsync(new AppUserDetail(finalStep: true, currentRequestViewModel: currentRequestViewModel));
+                        currentRequestViewModel.RequestType = (int)Config.RequestType.ORDER;
+                        this.Navigation.PushAsync(new AppUserDetail(gotoNextPage: true, rmv: currentRequestViewModel));
                     }, ToolbarItemOrder.Primary, 0)); 
                 }
                 else

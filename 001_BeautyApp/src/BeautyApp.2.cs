@@ -59,7 +59,7 @@ namespace BeautyApp
         // Location search parameter (meter)
         public static readonly int DEFAULT_RADIUS = 50;
 
-        public static readonly string DISCOVER_ENDPOINTS_URL = "https://storage.example/config/production.json?sv=2015-12-11&ss=b&srt=o&sp=r&se=2100-12-12T00:00:00Z&st=2016-12-12T00:00:00Z&spr=https&sig=YOUR_SAS_SIGNATURE";
+        public static readonly string DISCOVER_ENDPOINTS_URL = Environment.GetEnvironmentVariable("BEAUTYAPP_ENDPOINTS_URL") ?? "https://storage.example/config/production.json?sv=2015-12-11&ss=b&srt=o&sp=r&se=2100-12-12T00:00:00Z&st=2016-12-12T00:00:00Z&spr=https&sig=YOUR_SAS_SIGNATURE";
 
 
         // AzureBackend settings

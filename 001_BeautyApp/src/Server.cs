@@ -8,7 +8,6 @@ using Microsoft.WindowsAzure.MobileServices;
 using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
 using System.Net.Http;
-using BeautyApp.Model;
 using BeautyApp.Resx;
 
 namespace BeautyApp

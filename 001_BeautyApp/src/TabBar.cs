@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using Microsoft.WindowsAzure.MobileServices.SQLiteStore;
 using Microsoft.WindowsAzure.MobileServices;
 using BeautyApp.Resx;
 namespace BeautyApp

@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 
-using BeautyApp.Helpers;
 using BeautyApp.Resx;
 
 namespace BeautyApp
