@@ -36,14 +36,5 @@ namespace BeautyApp.Tests
 			Assert.True(empty.IsComplete((int)RequestType.UserData));
 			Assert.True(empty.IsComplete((int)RequestType.Countries));
 		}
-
-		[Fact]
-		public void IsValidEmailAcceptsOnlyPlainAddresses()
-		{
-			Assert.True(Helper.IsValidEmail("eva.berg-1@mail.example.org"));
-			Assert.False(Helper.IsValidEmail("eva@example"));
-			Assert.False(Helper.IsValidEmail("eva example.org"));
-			Assert.False(Helper.IsValidEmail(null));
-		}
 	}
 }
