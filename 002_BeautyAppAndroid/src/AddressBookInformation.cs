@@ -7,6 +7,7 @@ using System;
 using Android.Content;
 using System.Threading.Tasks;
 
+[assembly: Xamarin.Forms.Dependency(typeof(BeautyApp.Android.AddressBookInformation))]
 namespace BeautyApp.Android
 {
 	public class AddressBookInformation:IAddressBookInformation

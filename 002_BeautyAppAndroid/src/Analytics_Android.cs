@@ -1,6 +1,7 @@
 using Android.Gms.Analytics;
 using Android.Gms.Analytics.HitBuilders;
 
+[assembly: Xamarin.Forms.Dependency(typeof(BeautyApp.Android.Analytics_Android))]
 namespace BeautyApp.Android
 {
 	public class Analytics_Android:IAnalytics

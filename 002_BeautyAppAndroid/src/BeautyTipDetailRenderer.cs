@@ -6,7 +6,7 @@ using Android.Graphics;
 using Android.Widget;
 using Android.Content;
 
-[assembly: ExportRenderer(typeof(BeautyTipDetail), typeof(BeautyApp.Android.BeautyTipDetailRenderer))]
+[assembly: ExportRenderer(typeof(BeautyApp.BeautyTipDetail), typeof(BeautyApp.Android.BeautyTipDetailRenderer))]
 namespace BeautyApp.Android
 {
 	public class BeautyTipDetailRenderer : PageRenderer

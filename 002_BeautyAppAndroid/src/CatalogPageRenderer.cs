@@ -7,7 +7,7 @@ using Android.Graphics;
 using Android.Widget;
 using Android.Content;
 
-[assembly: ExportRenderer(typeof(CatalogPage), typeof(BeautyApp.Android.CatalogPageRenderer))]
+[assembly: ExportRenderer(typeof(BeautyApp.CatalogPage), typeof(BeautyApp.Android.CatalogPageRenderer))]
 namespace BeautyApp.Android
 {
 	public class CatalogPageRenderer : PageRenderer

@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(BeautyApp.Android.Display_Android))]
 namespace BeautyApp.Android
 {
 	public class Display_Android:IDisplay

@@ -4,6 +4,7 @@ using Java.Util;
 using System.Threading;
 using System.Globalization;
 
+[assembly: Xamarin.Forms.Dependency(typeof(BeautyApp.Android.Locale_Android))]
 namespace BeautyApp.Android
 {
 	public class Locale_Android:ILocale

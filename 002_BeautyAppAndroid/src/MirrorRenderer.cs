@@ -6,7 +6,7 @@ using Android.Runtime;
 using Android.Content.PM;
 using Android.Views;
 
-[assembly: ExportRenderer(typeof(Mirror), typeof(BeautyApp.Android.MirrorRenderer))]
+[assembly: ExportRenderer(typeof(BeautyApp.Mirror), typeof(BeautyApp.Android.MirrorRenderer))]
 namespace BeautyApp.Android
 {	
 	/// <summary>

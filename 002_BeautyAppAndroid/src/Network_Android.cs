@@ -1,6 +1,7 @@
 using Android.Net;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(BeautyApp.Android.Network_Android))]
 namespace BeautyApp.Android
 {
 	public class Network_Android : INetwork

@@ -4,6 +4,7 @@ using Xamarin.Forms;
 using Android.Content;
 using Android.OS;
 
+[assembly: Xamarin.Forms.Dependency(typeof(BeautyApp.Android.Notification_Android))]
 namespace BeautyApp.Android
 {
 	public class Notification_Android : INotification

@@ -3,6 +3,7 @@ using Xamarin.Forms;
 using System.IO;
 using SQLite.Net;
 
+[assembly: Xamarin.Forms.Dependency(typeof(BeautyApp.Android.SQLite_Android))]
 namespace BeautyApp.Android
 {
 	/// <summary>

@@ -7,7 +7,7 @@ using Android.Graphics;
 using Android.Widget;
 using Android.Content;
 
-[assembly: ExportRenderer(typeof(TellAFriendIntro), typeof(BeautyApp.Android.TellAFriendIntroRenderer))]
+[assembly: ExportRenderer(typeof(BeautyApp.TellAFriendIntro), typeof(BeautyApp.Android.TellAFriendIntroRenderer))]
 namespace BeautyApp.Android
 {
 	public class TellAFriendIntroRenderer : PageRenderer

@@ -5,7 +5,7 @@ using Android.Runtime;
 using Android.Content.PM;
 using Android.Views;
 
-[assembly: ExportRenderer(typeof(TellAFriend), typeof(BeautyApp.Android.TellAFriendRenderer))]
+[assembly: ExportRenderer(typeof(BeautyApp.TellAFriend), typeof(BeautyApp.Android.TellAFriendRenderer))]
 namespace BeautyApp.Android
 {	
 	public class TellAFriendRenderer: PageRenderer

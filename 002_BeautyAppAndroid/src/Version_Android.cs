@@ -1,6 +1,7 @@
 using Xamarin.Forms;
 using Android.Content.PM;
 
+[assembly: Xamarin.Forms.Dependency(typeof(BeautyApp.Android.Version_Android))]
 namespace BeautyApp.Android
 {
 	public class Version_Android:IVersion
