@@ -182,7 +182,7 @@ namespace BeautyApp
 			}
 
 			await DisplayAlert(AppResources.YourRequest, AppResources.ThankYou, AppResources.OK);
-			await Navigation.PopToRootAsync();
+			Navigation.PopToRootAsync();
 		}
 	}
 }

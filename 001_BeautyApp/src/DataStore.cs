@@ -166,15 +166,19 @@ namespace BeautyApp {
 					db.Insert (new ConsulantMeta () {
 						Id = consulant.Id
 					});
-					consulantList.Remove (consulant);
 				}
 
 				// Consulant was just wiped, so favourite and vote flags are restored from
-				// ConsulantMeta. Only meta rows with a flag set need copying.
+				// ConsulantMeta into the rows and the listed consultants. Only meta rows with a flag
+				// set need copying.
 				var existingMetaIds = consulantList.Select (o => o.Id).ToList();
 				List<ConsulantMeta> metaList = db.Table<ConsulantMeta> ().Where (o => existingMetaIds.Contains (o.Id) && (o.IsFavorite == 1 || o.CanBeVoted == 1 || o.InitialVoteDone == 1)).ToList ();
 				foreach (ConsulantMeta meta in metaList) {
 					db.Execute ("UPDATE Consulant SET CanBeVoted = ?, InitialVoteDone = ?, IsFavorite = ? WHERE Id = ?", meta.CanBeVoted, meta.InitialVoteDone, meta.IsFavorite, meta.Id);
+					var listed = consulantList.First (o => o.Id == meta.Id);
+					listed.CanBeVoted = meta.CanBeVoted;
+					listed.InitialVoteDone = meta.InitialVoteDone;
+					listed.IsFavorite = meta.IsFavorite;
 				}
 			}
 

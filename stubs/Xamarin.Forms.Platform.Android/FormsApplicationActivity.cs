@@ -34,7 +34,8 @@ namespace Xamarin.Forms.Platform.Android
 			var root = new global::Android.Widget.FrameLayout (this);
 			SetContentView (root);
 			host = new PageHost (application, root, this);
-			application.PropertyChanged += (s, e) => { if (e.PropertyName == nameof (Application.MainPage)) host.Refresh (); };
+			// A new main page replaces everything on screen, the modal pages too.
+			application.PropertyChanged += (s, e) => { if (e.PropertyName == nameof (Application.MainPage)) host.Replace (); };
 			application.NavigationProxy.Inner = host;
 			host.Refresh ();
 		}
@@ -91,6 +92,8 @@ namespace Xamarin.Forms.Platform.Android
 			for (; page != null; page = page is NavigationPage n ? ((INavigationPageController) n).Peek (0) : (page as IPageContainer<Page>)?.CurrentPage)
 				yield return page;
 		}
+
+		public void Replace () => ADevice.Current.Run (() => { modals.Clear (); Show (); });
 
 		/// <summary>Shows what is on screen now (on the device's looper: after the callback being run, if any).</summary>
 		public void Refresh () => ADevice.Current.Run (Show);

@@ -28,6 +28,21 @@ namespace Xamarin.Forms.Platform.Android
 			return true;
 		}
 
+		// Runs the touch on the looper; a touch that finds nothing fails for the one who touched.
+		static void Do (Action touch)
+		{
+			Exception failed = null;
+			ADevice.Current.Run (() => {
+				try {
+					touch ();
+				} catch (InvalidOperationException e) {
+					failed = e;
+				}
+			});
+			if (failed != null)
+				throw new InvalidOperationException (failed.Message, failed);
+		}
+
 		static bool Same (string shown, string text) => shown != null && shown.Trim () == text;
 
 		public static void Tap (string text)
@@ -36,7 +51,7 @@ namespace Xamarin.Forms.Platform.Android
 				ADevice.Current.Tap (text);
 				return;
 			}
-			ADevice.Current.Run (() => {
+			Do (() => {
 				ADevice.Current.Print ("tap", text);
 				var chain = Chain ();
 				foreach (var page in chain) {
@@ -77,12 +92,18 @@ namespace Xamarin.Forms.Platform.Android
 			return false;
 		}
 
-		// A row shows its item: the item's text, or any of its text properties.
+		// A row shows its item: its name (or its product's), display name, title or text, else the item's text.
+		static string RowText (object row)
+		{
+			object Get (object o, string name) => o?.GetType ().GetProperty (name)?.GetValue (o);
+			return (Get (row, "Name") ?? Get (Get (row, "Product"), "Name") ?? Get (row, "DisplayName") ?? Get (row, "Title") ?? Get (row, "Text") ?? row)?.ToString ();
+		}
+
 		static bool TapRow (ListView list, string text)
 		{
 			var index = 0;
 			foreach (var row in list.ItemsSource ?? new object [0]) {
-				if (Same (row?.ToString (), text) || row?.GetType ().GetProperties ().Any (p => p.PropertyType == typeof (string) && p.GetIndexParameters ().Length == 0 && Same (p.GetValue (row) as string, text)) == true) {
+				if (Same (RowText (row), text)) {
 					list.NotifyRowTapped (index, null);
 					return true;
 				}
@@ -92,7 +113,7 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		/// <summary>Types into the field with this placeholder (an editor without one: ""); a search bar then searches.</summary>
-		public static void Type (string field, string text) => ADevice.Current.Run (() => {
+		public static void Type (string field, string text) => Do (() => {
 			ADevice.Current.Print ("type", $"{field}={text}");
 			var input = Visible ().OfType<InputView> ().FirstOrDefault (i => (i is Entry en ? en.Placeholder : i is SearchBar s ? s.Placeholder : (i as Editor)?.Placeholder ?? "") == field)
 				?? throw new InvalidOperationException ($"no field \"{field}\" on screen");
@@ -102,7 +123,7 @@ namespace Xamarin.Forms.Platform.Android
 		});
 
 		/// <summary>Picks an item of the picker with this title, or the date (d.M.yyyy) of the only date picker ("date").</summary>
-		public static void Pick (string title, string item) => ADevice.Current.Run (() => {
+		public static void Pick (string title, string item) => Do (() => {
 			ADevice.Current.Print ("pick", $"{title}={item}");
 			if (title == "date") {
 				Visible ().OfType<DatePicker> ().First ().Date = DateTime.ParseExact (item, "d.M.yyyy", null);
@@ -113,29 +134,30 @@ namespace Xamarin.Forms.Platform.Android
 		});
 
 		/// <summary>Turns the n-th switch on screen over.</summary>
-		public static void Toggle (int n = 0) => ADevice.Current.Run (() => {
+		public static void Toggle (int n = 0) => Do (() => {
 			ADevice.Current.Print ("toggle", n.ToString ());
 			var s = Visible ().OfType<Switch> ().ElementAt (n);
 			s.IsToggled = !s.IsToggled;
 		});
 
 		/// <summary>Swipes the carousel on screen to its next page.</summary>
-		public static void Swipe () => ADevice.Current.Run (() => {
+		public static void Swipe () => Do (() => {
 			var carousel = Chain ().OfType<CarouselPage> ().Last ();
 			var next = carousel.Children.IndexOf (carousel.CurrentPage) + 1;
 			ADevice.Current.Print ("swipe", next.ToString ());
 			carousel.CurrentPage = carousel.Children [next % carousel.Children.Count];
 		});
 
-		/// <summary>The texts on screen: titles, labels, buttons, fields and list rows.</summary>
+		/// <summary>The texts on screen: titles, labels, buttons, fields, web views and list rows.</summary>
 		public static List<string> Texts ()
 		{
 			var texts = new List<string> ();
-			ADevice.Current.Run (() => {
+			Do (() => {
 				foreach (var e in Visible ()) {
 					var text = e switch {
 						Page p => p.Title, Button b => b.Text, Label l => l.Text, Entry en => en.Text ?? en.Placeholder,
-						Editor ed => ed.Text, SearchBar s => s.Text ?? s.Placeholder, Picker p => p.SelectedItem as string ?? p.Title, _ => null
+						Editor ed => ed.Text, SearchBar s => s.Text ?? s.Placeholder, Picker p => p.SelectedItem as string ?? p.Title,
+						WebView w => "web: " + ((w.Source as HtmlWebViewSource)?.Html ?? (w.Source as UrlWebViewSource)?.Url), _ => null
 					};
 					if (!string.IsNullOrWhiteSpace (text))
 						texts.Add (text.Trim ());
@@ -151,8 +173,7 @@ namespace Xamarin.Forms.Platform.Android
 		static IEnumerable<string> RowTexts (ListView list)
 		{
 			foreach (var row in list.ItemsSource ?? new object [0])
-				yield return "- " + (row?.GetType ().GetProperty ("Name")?.GetValue (row) ?? row?.GetType ().GetProperty ("DisplayName")?.GetValue (row)
-					?? row?.GetType ().GetProperty ("Title")?.GetValue (row) ?? row);
+				yield return "- " + RowText (row);
 		}
 	}
 }

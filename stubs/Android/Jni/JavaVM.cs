@@ -222,7 +222,7 @@ namespace Java.Interop
 				self == null ? new Dictionary<string, object> () : Snapshot (self));
 			lock (gate)
 				calls.Add ((self, call));
-			Console.WriteLine ($"[java] {className.Replace ('/', '.')}.{name}({string.Join (", ", call.Args.Select (Show))})"
+			global::Android.App.StandInDevice.Current.Print ("java", $"{className.Replace ('/', '.')}.{name}({string.Join (", ", call.Args.Select (Show))})"
 				+ string.Concat (call.State.Select (f => $" {f.Key}={Show (f.Value)}")));
 			return Default (returns);
 		}
