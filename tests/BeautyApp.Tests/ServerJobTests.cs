@@ -35,8 +35,8 @@ namespace BeautyApp.Tests
 			Assert.Equal(2, DataStore.Instance.GetProductList((int)Config.ShopCategory.COLOR, "").Count);
 			lock (phone.Store)
 			{
-				((JsonArray)phone.Store.Seed["tables"]["AppVersion"]).Add(new JsonObject { ["Id"] = 9, ["LatestVersionAndroid"] = "9.0", ["LatestVersioniOS"] = "9.0", ["LastUpdate"] = DateTime.UtcNow.AddMinutes(1).ToString("o") });
-				((JsonArray)phone.Store.Seed["tables"]["Product"]).Add(new JsonObject { ["Id"] = "40009", ["Name_DE"] = "Nagellack Koralle", ["Category"] = 3, ["IsDeleted"] = 0, ["LastUpdate"] = DateTime.UtcNow.AddMinutes(1).ToString("o") });
+				((JsonArray)phone.Store.Seed["tables"]["AppVersion"]).Add(new JsonObject { ["Id"] = 9, ["LatestVersionAndroid"] = "9.0", ["LatestVersioniOS"] = "9.0", ["LastUpdate"] = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ") });
+				((JsonArray)phone.Store.Seed["tables"]["Product"]).Add(new JsonObject { ["Id"] = "40009", ["Name_DE"] = "Nagellack Koralle", ["Category"] = 3, ["IsDeleted"] = 0, ["LastUpdate"] = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ") });
 			}
 			var printed = phone.Run(() => { phone.Launch(); Phone.Until(() => DataStore.Instance.GetProductWithCode("40009") != null && phone.Printed.Contains("[notification]")); });
 			Assert.Contains("ELSANEX Beauty App: Im Store gibt es eine neue Version", phone.Printed);
