@@ -9,5 +9,5 @@ dotnet build -v q --nologo stubs/Backend >/dev/null
 dotnet stubs/Backend/bin/Debug/net10.0/Backend.dll --urls "http://127.0.0.1:$port" &
 backend=$!
 trap 'kill $backend 2>/dev/null' EXIT
-for _ in $(seq 50); do curl -sf "http://127.0.0.1:$port/config/production.json" >/dev/null && break; sleep 0.2; done
+for _ in $(seq 100); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
 BEAUTYAPP_ENDPOINTS_URL="http://127.0.0.1:$port/config/production.json" dotnet examples/AndroidHost/bin/Debug/net10.0/AndroidHost.dll "$@"

@@ -29,11 +29,12 @@ namespace BeautyApp.Tests
 		public readonly global::Backend.Store Store;
 		public readonly string FirstStart;
 		public readonly bool DatabaseWasMissing;
+		readonly string folder;
 
 		public Phone()
 		{
 			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-			var folder = Path.Combine(Path.GetTempPath(), "beautyapp-tests-" + Guid.NewGuid().ToString("N"));
+			folder = Path.Combine(Path.GetTempPath(), "beautyapp-tests-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			File.WriteAllText(Path.Combine(folder, "contacts.json"), "[{\"FirstName\":\"Zoe\",\"LastName\":\"Zander\",\"Emails\":[{\"Type\":\"Work\",\"Address\":\"zoe@work.example\"},{\"Type\":\"Home\",\"Address\":\"zoe@home.example\"}]},"
 				+ "{\"FirstName\":\"Otto\",\"LastName\":\"Ohnemail\"},{\"FirstName\":\"Anke\",\"LastName\":\"Adler\",\"Emails\":[{\"Address\":\"anke@example.org\"}]}]");
@@ -105,7 +106,11 @@ namespace BeautyApp.Tests
 				return Store.Received.Where(r => r.Api == api).ToList();
 		}
 
-		public void Dispose() => Backend.DisposeAsync().AsTask().Wait();
+		public void Dispose()
+		{
+			Backend.DisposeAsync().AsTask().Wait();
+			Directory.Delete(folder, true);
+		}
 	}
 
 	[CollectionDefinition("phone")]

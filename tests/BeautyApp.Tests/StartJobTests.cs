@@ -151,7 +151,9 @@ namespace BeautyApp.Tests
 
 			var tip = DataStore.Instance.GetBeautyTipList()[0];
 			var page = phone.Run(() => { phone.Launch(Phone.ToMain().PutExtra("param", "10")); Screen.Tap(tip.Title); });
-			Assert.Contains("[webview] " + Config.BEAUTY_APP_ROOT_SERVER_PATH + "BeautyTips/Index/" + tip.Id, page);
+			var url = Config.BEAUTY_APP_ROOT_SERVER_PATH + "BeautyTips/Index/" + tip.Id;
+			Assert.Contains("[webview] " + url, page);
+			Assert.Contains(tip.Title, new System.Net.Http.HttpClient().GetStringAsync(url).Result);
 
 			var intro = phone.Run(() => phone.Launch(Phone.ToMain().PutExtra("param", "13")));
 			Assert.Contains("tellafriendinfo_DE.png", intro);
