@@ -11,9 +11,11 @@ using Android.App;
 using Android.Content;
 using Xamarin.Forms.Platform.Android;
 
-var device = new StandInDevice { AppDataPath = Path.Combine (Path.GetTempPath (), "beautyapp-device") };
+// A new phone for each run (the backend replacement also starts empty); --data keeps one.
+var device = new StandInDevice { AppDataPath = Path.Combine (Path.GetTempPath (), "beautyapp-device-" + Guid.NewGuid ().ToString ("N")) };
 Intent intent = null;
 string pid = null, pageType = null;
+var keep = false;
 for (var i = 0; i < args.Length; i++) {
 	string Next () => args [++i];
 	switch (args [i]) {
@@ -23,7 +25,7 @@ for (var i = 0; i < args.Length; i++) {
 	case "--page-type": pageType = Next (); break;
 	case "--contacts": Xamarin.Contacts.AddressBook.ContactsFile = Path.GetFullPath (Next ()); break;
 	case "--photo": device.PhotoPath = Next (); break;
-	case "--data": device.AppDataPath = Path.GetFullPath (Next ()); break;
+	case "--data": device.AppDataPath = Path.GetFullPath (Next ()); keep = true; break;
 	case "--culture": device.Culture = CultureInfo.CurrentCulture = new CultureInfo (Next ()); break;
 	case "--offline": device.Online = false; break;
 	default: Console.Error.WriteLine ("unknown argument " + args [i]); return 2;
@@ -64,6 +66,8 @@ while ((line = Console.ReadLine ()) != null) {
 	Thread.Sleep (300);
 }
 PrintScreen ();
+if (!keep)
+	Directory.Delete (device.AppDataPath, true);
 return 0;
 
 void PrintScreen ()

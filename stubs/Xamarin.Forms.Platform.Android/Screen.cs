@@ -126,7 +126,7 @@ namespace Xamarin.Forms.Platform.Android
 		public static void Pick (string title, string item) => Do (() => {
 			ADevice.Current.Print ("pick", $"{title}={item}");
 			if (title == "date") {
-				Visible ().OfType<DatePicker> ().First ().Date = DateTime.ParseExact (item, "d.M.yyyy", null);
+				(Visible ().OfType<DatePicker> ().FirstOrDefault () ?? throw new InvalidOperationException ("no date picker on screen")).Date = DateTime.ParseExact (item, "d.M.yyyy", null);
 				return;
 			}
 			var picker = Visible ().OfType<Picker> ().FirstOrDefault (p => p.Title == title) ?? throw new InvalidOperationException ($"no picker \"{title}\" on screen");
@@ -136,13 +136,13 @@ namespace Xamarin.Forms.Platform.Android
 		/// <summary>Turns the n-th switch on screen over.</summary>
 		public static void Toggle (int n = 0) => Do (() => {
 			ADevice.Current.Print ("toggle", n.ToString ());
-			var s = Visible ().OfType<Switch> ().ElementAt (n);
+			var s = Visible ().OfType<Switch> ().ElementAtOrDefault (n) ?? throw new InvalidOperationException ("no such switch on screen");
 			s.IsToggled = !s.IsToggled;
 		});
 
 		/// <summary>Swipes the carousel on screen to its next page.</summary>
 		public static void Swipe () => Do (() => {
-			var carousel = Chain ().OfType<CarouselPage> ().Last ();
+			var carousel = Chain ().OfType<CarouselPage> ().LastOrDefault () ?? throw new InvalidOperationException ("nothing to swipe on screen");
 			var next = carousel.Children.IndexOf (carousel.CurrentPage) + 1;
 			ADevice.Current.Print ("swipe", next.ToString ());
 			carousel.CurrentPage = carousel.Children [next % carousel.Children.Count];
