@@ -155,7 +155,7 @@ namespace Xamarin.Forms.Platform.Android
 			Do (() => {
 				foreach (var e in Visible ()) {
 					var text = e switch {
-						Page p => p.Title, Button b => b.Text, Label l => l.Text, Entry en => en.Text ?? en.Placeholder,
+						Page p => p.Title, Button b => b.Text, Label l => l.Text, Entry en => string.IsNullOrEmpty (en.Text) ? en.Placeholder : en.Text,
 						Editor ed => ed.Text, SearchBar s => s.Text ?? s.Placeholder, Picker p => p.SelectedItem as string ?? p.Title,
 						WebView w => "web: " + ((w.Source as HtmlWebViewSource)?.Html ?? (w.Source as UrlWebViewSource)?.Url), _ => null
 					};
