@@ -318,16 +318,17 @@ namespace BeautyApp
                         openedPage = new Privacy();
                         break;
                 }
-                if (openedPage != null)
+                if (openedPage != null || openedPage2 != null)
                 {
-
-                    // The push is not awaited, so the constructor returns while navigation is
-                    // still running.
-                    Navigation.PushAsync(openedPage);
-                }
-                else if (openedPage2 != null)
-                {
-                    Navigation.PushAsync(openedPage2);
+                    // Home's navigation reaches its NavigationPage only once Home stands in it, so
+                    // the page is pushed when Home first appears there. The push is not awaited.
+                    EventHandler pushOnAppearing = null;
+                    pushOnAppearing = (sender, e) =>
+                    {
+                        Appearing -= pushOnAppearing;
+                        Navigation.PushAsync((Page)openedPage ?? openedPage2);
+                    };
+                    Appearing += pushOnAppearing;
                 }
             }
         }

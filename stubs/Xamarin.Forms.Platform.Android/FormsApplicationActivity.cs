@@ -118,8 +118,10 @@ namespace Xamarin.Forms.Platform.Android
 				ADevice.Current.Print ("page", string.IsNullOrEmpty (chain.Last ().Title) ? chain.Last ().GetType ().Name : $"{chain.Last ().GetType ().Name}: {chain.Last ().Title}");
 			var metrics = context.Resources.DisplayMetrics;
 			chain.FirstOrDefault ()?.Layout (new Rectangle (0, 0, metrics.WidthPixels / metrics.Density, metrics.HeightPixels / metrics.Density));
-			foreach (var page in chain) {
+			// All are enabled (and their navigation watched) first, as a page may navigate when it appears.
+			foreach (var page in chain)
 				Enable (page);
+			foreach (var page in chain) {
 				page.SendAppearing ();
 				AttachRenderer (page);
 			}

@@ -42,6 +42,10 @@ namespace BeautyApp.Tests
 		{
 			phone.Launch(Phone.ToMain().PutExtra("param", "5"));
 			Assert.IsType<Entertainment>(phone.Page);
+			// The page stands above Home in Home's tab: a flow's pop to root lands on Home, and Back there leaves the app.
+			phone.Device.Run(() => phone.Page.Navigation.PopToRootAsync());
+			Assert.IsType<Home>(phone.Page);
+			Assert.Contains("[finish] MainActivity", phone.Run(() => phone.Device.Back()));
 
 			phone.Launch(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("jafrabeautyapp://landingpage?pid=1&pageType=1")));
 			Assert.IsType<LandingPage2>(phone.Page);
