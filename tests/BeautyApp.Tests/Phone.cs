@@ -19,7 +19,7 @@ namespace BeautyApp.Tests
 	/// <summary>
 	/// One phone for all job tests, as a person's phone runs one app process: the stand-in device with a fresh app
 	/// data folder and contacts, the backend replacement on a free loopback port, and the app started once from its
-	/// launcher (FirstStart holds what that start printed).
+	/// launcher (FirstStart holds what that start printed, FirstScreen what it showed).
 	/// </summary>
 	public sealed class Phone : IDisposable
 	{
@@ -28,6 +28,7 @@ namespace BeautyApp.Tests
 		public readonly WebApplication Backend;
 		public readonly global::Backend.Store Store;
 		public readonly string FirstStart;
+		public readonly List<string> FirstScreen;
 		public readonly bool DatabaseWasMissing;
 		readonly string folder;
 
@@ -48,7 +49,10 @@ namespace BeautyApp.Tests
 			Device = new StandInDevice { AppDataPath = Path.Combine(folder, "data"), PhotoPath = Path.Combine(folder, "photo.png"), Culture = new CultureInfo("de-DE"), Online = true, Out = TextWriter.Synchronized(output) };
 			DatabaseWasMissing = !File.Exists(Path.Combine(Device.AppDataPath, "BeautyAppSQLite.db3"));
 			FirstStart = Run(() => Device.Launch(typeof(BeautyApp.Android.MainActivity).Assembly));
-			Until(() => DataStore.Instance.GetBeautyTipList().Count > 0 && DataStore.Instance.GetHTMLContentString("HomeTile") != "");
+			FirstScreen = Screen.Texts();
+			// The first sync ends before the jobs start, as a later start's sync is skipped while one runs.
+			var syncing = typeof(Server).GetField("isRunningUpdates", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+			Until(() => !(bool)syncing.GetValue(null));
 		}
 
 		public string Printed => output.ToString();

@@ -29,6 +29,8 @@ namespace BeautyApp.Tests
 			Assert.Contains("[gcm] registering", start);
 			Assert.Contains("[crashes] crash manager registered", start);
 			Assert.Contains("measureSession() ", start);
+			// The bundled database already holds the content that Home's info panel shows.
+			Assert.Contains(phone.FirstScreen, t => t.Contains("Frühlingskollektion"));
 			// A first start is no existing user; a later one is.
 			Assert.DoesNotContain("existingUser=true", start);
 			Assert.Contains("existingUser=true", phone.Launch());
