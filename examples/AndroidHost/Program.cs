@@ -6,6 +6,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using Android.App;
 using Android.Content;
@@ -31,8 +32,10 @@ for (var i = 0; i < args.Length; i++) {
 	default: Console.Error.WriteLine ("unknown argument " + args [i]); return 2;
 	}
 }
+// The deep link takes the scheme and host of MainActivity's intent filter.
+var link = typeof (BeautyApp.Android.MainActivity).GetCustomAttribute<IntentFilterAttribute> ();
 if (pid != null || pageType != null)
-	intent = new Intent (Intent.ActionView, Android.Net.Uri.Parse ($"jafrabeautyapp://landingpage?pid={pid}&pageType={pageType}"));
+	intent = new Intent (Intent.ActionView, Android.Net.Uri.Parse ($"{link.DataScheme}://{link.DataHost}?pid={pid}&pageType={pageType}"));
 
 device.Launch (typeof (BeautyApp.Android.MainActivity).Assembly, intent);
 Thread.Sleep (1500);

@@ -39,6 +39,13 @@ namespace BeautyApp.Tests
 			Assert.IsType<Home>(phone.Page);
 		}
 
+		// MainActivity's deep link: the scheme and host of its intent filter.
+		static Intent DeepLink(string query)
+		{
+			var filter = System.Reflection.CustomAttributeExtensions.GetCustomAttribute<IntentFilterAttribute>(typeof(BeautyApp.Android.MainActivity));
+			return new Intent(Intent.ActionView, global::Android.Net.Uri.Parse($"{filter.DataScheme}://{filter.DataHost}?{query}"));
+		}
+
 		[Fact]
 		public void LaunchOpensThePageANotificationOrDeepLinkNames()
 		{
@@ -49,15 +56,15 @@ namespace BeautyApp.Tests
 			Assert.IsType<Home>(phone.Page);
 			Assert.Contains("[finish] MainActivity", phone.Run(() => phone.Device.Back()));
 
-			phone.Launch(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("jafrabeautyapp://landingpage?pid=1&pageType=1")));
+			phone.Launch(DeepLink("pid=1&pageType=1"));
 			Assert.IsType<LandingPage2>(phone.Page);
 
 			// App Links data: the link's query is read by the app-link parser.
-			phone.Launch(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("jafrabeautyapp://landingpage?pid=7&pageType=0")).PutExtra("al_applink_data", "{}"));
+			phone.Launch(DeepLink("pid=7&pageType=0").PutExtra("al_applink_data", "{}"));
 			Assert.IsType<ProductList>(phone.Page);
 
 			// Without both values the app opens on Home.
-			phone.Launch(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("jafrabeautyapp://landingpage?pid=3")));
+			phone.Launch(DeepLink("pid=3"));
 			Assert.IsType<Home>(phone.Page);
 		}
 
