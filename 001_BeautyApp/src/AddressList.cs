@@ -56,8 +56,7 @@ namespace BeautyApp
             this.contactViewModel = new ContactViewModel();
 
             await this.contactViewModel.BindContcts();
-            // The list gets a new collection each time, since the view model replaces its
-            // collection instead of filling it.
+            // The list gets the new view model's collection each time.
             listView.ItemsSource = this.contactViewModel.ContactList;
         }
     }

@@ -405,7 +405,7 @@ namespace BeautyApp
 				}
 				// This reverses the Id-to-position mapping used when filling the picker. If
 				// nothing matches SelectedIndex (for example -1), Find returns null and the access
-				// throws, and the catch below swallows it.
+				// throws, and the catch below reports that the data could not be saved.
 				if (AppUser.Country != CountryList.Find(o=>o.Id==Country.SelectedIndex).Code)
 				{
 					AppUser.Country = CountryList.Find(o=>o.Id==Country.SelectedIndex).Code;
@@ -528,6 +528,9 @@ namespace BeautyApp
 			catch (Exception e) 
 			{
 				Console.WriteLine(e.Message);
+				ActIn.IsRunning = false;
+				ActIn.IsVisible = false;
+				await DisplayAlert (Resx.AppResources.Error, Resx.AppResources.ErrorSave, Resx.AppResources.OK);
 			}
 		}
 

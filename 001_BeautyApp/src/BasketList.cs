@@ -14,6 +14,7 @@ namespace BeautyApp
         string SelectedConsulantId;
         Switch ConfirmTerms;
         ActivityIndicator actIn;
+        System.ComponentModel.PropertyChangedEventHandler basketChanged;
 
         /// <summary>
         /// With finalStep false the consultant id is not used; with true it is sent as given to
@@ -35,15 +36,16 @@ namespace BeautyApp
             };
 
             // Rebuilds the page whenever the stored basket changes, so emptying it after checkout
-            // shows the empty-basket label. The handler is never removed, so the singleton keeps
-            // this page alive and re-renders it for every later basket change.
-            DataStore.Instance.PropertyChanged += (sender, e) =>
+            // shows the empty-basket label. The handler is removed once the page leaves its
+            // navigation stack (OnParentSet).
+            basketChanged = (sender, e) =>
             {
                 if (e.PropertyName == Config.PROPERTY_KEY_BASKET)
                 {
                     RenderView();
                 }
             };
+            DataStore.Instance.PropertyChanged += basketChanged;
 
             this.RenderView();
 
@@ -54,6 +56,18 @@ namespace BeautyApp
             else
             {
                 Xamarin.Forms.DependencyService.Get<IAnalytics>().Track("Warenkorb 'Jetzt kostenpflichtig bestellen'");
+            }
+        }
+
+        /// <summary>
+        /// A page taken off its navigation stack is no longer rebuilt by the store.
+        /// </summary>
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+            if (Parent == null)
+            {
+                DataStore.Instance.PropertyChanged -= basketChanged;
             }
         }
 
@@ -182,10 +196,11 @@ namespace BeautyApp
 
         /// <summary>
         /// async void because it is an event handler; an exception thrown by Checkout is not caught
-        /// here.
+        /// here. The button stays disabled while the order is sent, so it is sent once.
         /// </summary>
         async void OnBtnAcceptClicked(object sender, EventArgs e)
         {
+            ((Button)sender).IsEnabled = false;
             actIn.IsRunning = true;
             actIn.IsVisible = true;
             // Sends the basket as read at the moment of the tap, not the list shown when the page
@@ -193,6 +208,7 @@ namespace BeautyApp
             var result = await Server.Instance.Checkout(DataStore.Instance.GetBasketItems(), SelectedConsulantId);
             actIn.IsRunning = false;
             actIn.IsVisible = false;
+            ((Button)sender).IsEnabled = true;
 
             if(result)
             {

@@ -17,6 +17,7 @@ namespace BeautyApp
 		RequestViewModel request;
 		ActivityIndicator actIn;
 		Button favoriteButton;
+		System.ComponentModel.PropertyChangedEventHandler imageChanged;
 
 		public ConsulantDetail(string id, RequestViewModel request)
 		{
@@ -35,14 +36,16 @@ namespace BeautyApp
 				HorizontalOptions = LayoutOptions.Center
 			};
 
-			// Swaps in the full picture once it arrives, as ProductDetail does for products.
-			DataStore.Instance.PropertyChanged += (sender, e) =>
+			// Swaps in the full picture once it arrives, as ProductDetail does for products, until
+			// the page leaves its navigation stack.
+			imageChanged = (sender, e) =>
 			{
 				if (e.PropertyName == Config.PROPERTY_KEY_CONSULANT_IMAGE)
 				{
 					profileImage.Source = DataStore.Instance.GetConsulantWithId(id).ProfileImage;
 				}
 			};
+			DataStore.Instance.PropertyChanged += imageChanged;
 			Server.Instance.LiveUpdateConsulantImage(id, consulant.Base64Image == null);
 
 			favoriteButton = new Button
@@ -122,6 +125,15 @@ namespace BeautyApp
 			Content = layout;
 
 			DependencyService.Get<IAnalytics>().Track("BeraterIn Detailansicht");
+		}
+
+		protected override void OnParentSet()
+		{
+			base.OnParentSet();
+			if (Parent == null)
+			{
+				DataStore.Instance.PropertyChanged -= imageChanged;
+			}
 		}
 
 		string ActionText()

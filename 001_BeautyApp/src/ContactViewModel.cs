@@ -22,9 +22,9 @@ namespace BeautyApp
             if (addressbook != null)
             {
                 var results = await addressbook.GetContacts();
-                // A new collection is assigned rather than filled, so any list bound to the old
-                // one does not see these contacts.
-                ContactList = new ObservableCollection<Contact>(results);
+                // The bound collection is filled, so a list bound to it shows these contacts.
+                foreach (var contact in results)
+                    ContactList.Add(contact);
             }
         }
         public ObservableCollection<Contact> ContactList { get; set; }

@@ -59,9 +59,9 @@ namespace BeautyApp
 		{
 			Exception ex = null;
 			try {
-				var client = new HttpClient ();
+				using var client = new HttpClient ();
 				// .Result blocks the calling thread until the response arrives.
-				var result = client.GetAsync (url).Result;
+				using var result = client.GetAsync (url).Result;
 				if (result.IsSuccessStatusCode) {				
 					var content = result.Content.ReadAsStringAsync ().Result;
 					// Deserializing runs the property setters, which is how the fetched values

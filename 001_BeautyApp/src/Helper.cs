@@ -273,7 +273,7 @@ namespace BeautyApp
 				return false;
 			}
 
-			var regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+			var regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 			var match = regex.Match(email);
 			return match.Success;
 		}

@@ -10,6 +10,8 @@ namespace BeautyApp
     /// </summary>
     public class ProductDetail : ContentPage
     {
+        System.ComponentModel.PropertyChangedEventHandler imageChanged;
+
         public ProductDetail(string code)
         {
             Title = BeautyApp.Resx.AppResources.Details;
@@ -24,9 +26,9 @@ namespace BeautyApp
             };
 
             // Swaps in the high-resolution picture once it arrives. Setting the size requests to
-            // -1 removes the fixed 240 size so the image uses its natural size. This handler is
-            // never removed and fires for any product's image change.
-            DataStore.Instance.PropertyChanged += (sender, e) =>
+            // -1 removes the fixed 240 size so the image uses its natural size. This handler
+            // fires for any product's image change until the page leaves its navigation stack.
+            imageChanged = (sender, e) =>
             {
                 if (e.PropertyName == Config.PROPERTY_KEY_PRODUCT_IMAGE)
                 {
@@ -35,6 +37,7 @@ namespace BeautyApp
                     productImage.HeightRequest = -1;
                 }
             };
+            DataStore.Instance.PropertyChanged += imageChanged;
 
             // With no high-resolution picture yet, the image is held at 240 by 240 so the layout
             // does not jump when it loads.
@@ -224,6 +227,18 @@ namespace BeautyApp
 
             Content = productView;
             DependencyService.Get<IAnalytics>().Track("Produkt (Shop) Detailsansicht");
+        }
+
+        /// <summary>
+        /// A page taken off its navigation stack no longer follows image changes.
+        /// </summary>
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+            if (Parent == null)
+            {
+                DataStore.Instance.PropertyChanged -= imageChanged;
+            }
         }
     }
 }

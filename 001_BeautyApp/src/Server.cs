@@ -95,14 +95,18 @@ namespace BeautyApp
         }
         /// <summary>
         /// Called from the catch block of each API method, so one failed call can trigger a
-        /// blocking probe and a client rebuild.
+        /// probe and a client rebuild. Both run on a pool thread, so the caller (often the UI
+        /// thread) is not blocked by them.
         /// </summary>
         void checkServer()
         {
-            if (!isServerAlive())
+            Task.Run(() =>
             {
-                makeServerAlive();
-            }
+                if (!isServerAlive())
+                {
+                    makeServerAlive();
+                }
+            });
         }
 
         /// <summary>

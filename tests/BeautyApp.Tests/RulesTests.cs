@@ -107,6 +107,7 @@ namespace BeautyApp.Tests
 		public void IsValidEmailAcceptsOnlyPlainAddresses()
 		{
 			Assert.True(Helper.IsValidEmail("eva.berg-1@example.co.uk"));
+			Assert.True(Helper.IsValidEmail("eva@example.info"));
 			Assert.False(Helper.IsValidEmail("eva@example"));
 			Assert.False(Helper.IsValidEmail("eva example.org"));
 			Assert.False(Helper.IsValidEmail(null));

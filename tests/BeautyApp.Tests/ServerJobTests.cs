@@ -20,6 +20,10 @@ namespace BeautyApp.Tests
 
 		static string S(JsonObject body, string key) => body[key]?.ToString();
 
+		// The pages that follow the store's changes.
+		static int StoreHandlers() => (typeof(DataStore).GetField("PropertyChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.GetValue(DataStore.Instance) as Delegate)?.GetInvocationList().Length ?? 0;
+
 		[Fact]
 		public void APushMessageIsReportedToTheBackend()
 		{
@@ -49,6 +53,7 @@ namespace BeautyApp.Tests
 			phone.SetUser();
 			DataStore.Instance.EmptyBasket();
 			phone.Launch(Phone.ToMain().PutExtra("param", "6"));
+			var handlers = StoreHandlers();
 			Screen.Tap("Feuchtigkeitscreme");
 			Phone.Until(() => DataStore.Instance.GetProductWithCode("10001").Base64HiResImage != null);
 			Screen.Tap("In den Warenkorb");
@@ -62,12 +67,19 @@ namespace BeautyApp.Tests
 			Phone.Until(() => phone.Texts.Contains("- Anna Berger"));
 			Screen.Tap("Anna Berger");
 			Screen.Tap("Beraterin wählen");
-			Screen.Tap("Jetzt zahlungspflichtig bestellen");
+			// While the order is being sent, its button cannot send it again.
+			lock (phone.Store)
+			{
+				Screen.Tap("Jetzt zahlungspflichtig bestellen");
+				Assert.Throws<InvalidOperationException>(() => Screen.Tap("Jetzt zahlungspflichtig bestellen"));
+			}
 			Phone.Until(() => phone.Received("checkout2").Any());
-			var order = phone.Received("checkout2").Last().Body;
+			var order = phone.Received("checkout2").Single().Body;
 			Assert.Equal("DE1001", S(order, "ConsulantId"));
 			Assert.Contains("10001", order.ToJsonString());
 			Phone.Until(() => DataStore.Instance.GetBasketItems().Count == 0);
+			// Back at the start, the pages left behind no longer follow the store.
+			Phone.Until(() => StoreHandlers() == handlers);
 		}
 
 		[Fact]

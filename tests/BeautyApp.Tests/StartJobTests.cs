@@ -134,6 +134,12 @@ namespace BeautyApp.Tests
 			phone.On<AddressList>();
 			Phone.Until(() => phone.Texts.Any(t => t.StartsWith("- ")));
 			Assert.Equal(new[] { "- Adler Anke", "- Zander Zoe" }, phone.Texts.Where(t => t.StartsWith("- ")));
+			// A list bound to the view model before the contacts arrive shows them too.
+			var contacts = new ContactViewModel();
+			var bound = new ListView { BindingContext = contacts };
+			bound.SetBinding(ListView.ItemsSourceProperty, nameof(ContactViewModel.ContactList));
+			contacts.BindContcts().Wait();
+			Assert.Equal(2, bound.ItemsSource.Cast<object>().Count());
 			Screen.Tap("Zander Zoe");
 			phone.On<BeautyCardMessage>();
 			Assert.Equal("zoe@home.example", DataStore.Instance.GetBeautyCard().Reciepient);
