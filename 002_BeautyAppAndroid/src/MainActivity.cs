@@ -90,9 +90,9 @@ namespace BeautyApp.Android
             }
             else if (Intent.HasExtra("al_applink_data") || (Intent.Data != null && Intent.Data.Scheme == "jafrabeautyapp"))
             {
-                // Presence of the App Links extra selects the parse path: with it, the full
-                // DataString is parsed by Rivets; without it, the intent must have the custom
-                // scheme, so Intent.Data is non-null in the else branch.
+                // Presence of the App Links extra as a string selects the parse path: with it, the
+                // full DataString is parsed by Rivets; without it, the query of Intent.Data is read
+                // when the intent has one.
                 var al_applink_data = Intent.GetStringExtra("al_applink_data");
                 string pid = string.Empty;
                 string pageType2 = string.Empty;
@@ -111,7 +111,7 @@ namespace BeautyApp.Android
                         }
                     }
                 }
-                else
+                else if (Intent.Data != null)
                 {
                     var queryParameterNames = Intent.Data.QueryParameterNames;
                     if (queryParameterNames != null)

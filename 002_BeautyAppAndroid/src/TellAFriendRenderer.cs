@@ -36,9 +36,7 @@ namespace BeautyApp.Android
 			intent.PutExtra("ShareInfoText", page.ShareInfoText);
 			intent.PutExtra("ConsulantId", page.ConsulantId);
 			intent.PutExtra("Language", page.Language);
-			// The same intent is started twice, once plain and once for result, so two activity
-			// instances may open.
-			activity.StartActivity (intent);
+			// Started once, for result.
 			activity.StartActivityForResult (intent, 0);
 		}
 

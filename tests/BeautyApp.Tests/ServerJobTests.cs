@@ -219,8 +219,7 @@ namespace BeautyApp.Tests
 			Screen.Tap(before == 1 ? "\u2665" : "\u2661");
 			Assert.NotEqual(before, DataStore.Instance.GetConsulantWithId("DE1001").IsFavorite);
 			var share = phone.Run(() => Screen.Tap("Freundin einladen"));
-			Assert.Contains("[activity] FacebookActivity", share);
-			phone.Device.Back();
+			Assert.Single(System.Text.RegularExpressions.Regex.Matches(share, @"\[activity\] FacebookActivity"));
 			phone.Device.Back();
 			phone.On<ConsulantDetail>();
 			Screen.Tap("Problem melden");
