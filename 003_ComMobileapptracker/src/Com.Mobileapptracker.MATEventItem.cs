@@ -331,9 +331,13 @@ namespace Com.Mobileapptracker {
                 // The argument string becomes a local reference that is deleted right after the
                 // call returns.
                 IntPtr native_p0 = JNIEnv.NewString (p0);
-                // This is always a virtual call. It has no ThresholdType check, unlike the other
-                // methods in this type.
-                IntPtr __ret = JNIEnv.CallObjectMethod (Handle, id_getAttrStringByName_Ljava_lang_String_, new JValue (native_p0));
+                // As in the other methods of this type, a managed subclass gets a nonvirtual call,
+                // so a base call does not route back into its override.
+                IntPtr __ret;
+                if (((object) this).GetType () == ThresholdType)
+                    __ret = JNIEnv.CallObjectMethod (Handle, id_getAttrStringByName_Ljava_lang_String_, new JValue (native_p0));
+                else
+                    __ret = JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAttrStringByName", "(Ljava/lang/String;)Ljava/lang/String;"), new JValue (native_p0));
                 JNIEnv.DeleteLocalRef (native_p0);
                 // TransferLocalRef releases the returned local reference after the string is
                 // copied. A null result from Java comes back as null.
