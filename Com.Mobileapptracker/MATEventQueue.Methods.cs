@@ -3,7 +3,7 @@ using Android.Runtime;
 
 namespace Com.Mobileapptracker
 {
-	// The bound queue methods of MATEventQueue that its callbacks (Com.Mobileapptracker.cs) dispatch to.
+	// The bound queue methods of MATEventQueue that its callbacks (MATEventQueue.cs) dispatch to.
 	public partial class MATEventQueue
 	{
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.mobileapptracker']/class[@name='MATEventQueue']/method[@name='getKeyFromQueue' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
