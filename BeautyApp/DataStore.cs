@@ -133,10 +133,10 @@ namespace BeautyApp {
 			ConsulantViewModel consultantsViewModel;
 
 			if (showManagerOnly) {
-				// Manager-only asks for up to 120 managers, otherwise 50 consultants of any kind.
+				// Manager-only searches managers within 120, otherwise consultants of any kind within the default radius.
 				consultantsViewModel = await Server.Instance.LoadConsulantList (searchTerm, appUser.Country, 120, true);
 			} else {
-				consultantsViewModel = await Server.Instance.LoadConsulantList (searchTerm, appUser.Country, 50, false);
+				consultantsViewModel = await Server.Instance.LoadConsulantList (searchTerm, appUser.Country, Config.DEFAULT_RADIUS, false);
 			}
 			List<Consulant> consulantList = consultantsViewModel.ConsulantList;
 
@@ -208,9 +208,9 @@ namespace BeautyApp {
 			}
 
 			//favorite
-			var index2 = consulantList.FindIndex (o => o.IsFavorite == 1);
-			if (index2 != -1)
-				consulantList.RemoveAt (index2);
+			var favoriteIndex = consulantList.FindIndex (o => o.IsFavorite == 1);
+			if (favoriteIndex != -1)
+				consulantList.RemoveAt (favoriteIndex);
 			Consulant favoriteConsulant;
 			lock (mutex) {
 				favoriteConsulant = db.Table<Consulant> ().FirstOrDefault (o => o.IsFavorite == 1);
@@ -231,11 +231,11 @@ namespace BeautyApp {
 		}
 
 		public Consulant GetConsulantWithId(string id) {
-			Consulant product = null;
+			Consulant consulant = null;
 			lock(mutex) {
-				product = db.Table<Consulant> ().FirstOrDefault(o => o.Id == id);
+				consulant = db.Table<Consulant> ().FirstOrDefault(o => o.Id == id);
 			}
-			return product;
+			return consulant;
 		}
 
 		/// <summary>
@@ -410,10 +410,10 @@ namespace BeautyApp {
 			return appUser;
 		}
 
-		public void UpdateAppUser(AppUser pd) {
+		public void UpdateAppUser(AppUser appUser) {
 			lock(mutex) {
-				db.Delete<AppUser>(pd.Id);
-				db.Insert(pd);
+				db.Delete<AppUser>(appUser.Id);
+				db.Insert(appUser);
 			}
 		}
 
@@ -425,7 +425,7 @@ namespace BeautyApp {
 		public string LoadHtmlContent(string name) {			
 			String content = string.Empty;
 			String lang = Config.Instance.GetShortLanguage ();
-			String Country = string.Empty;
+			String countrySuffix = string.Empty;
 
 			// Legal pages follow the user's country. CH uses German or French with a "-CH" suffix,
 			// for example "Imprint_fr-CH.html". Other countries use the lowercased country code as
@@ -435,7 +435,7 @@ namespace BeautyApp {
 				if (Instance.GetAppUser () != null) {
 					if (!String.IsNullOrEmpty(Instance.GetAppUser ().Country)) {
 						if (Instance.GetAppUser ().Country == "CH") {
-							Country = "-CH";
+							countrySuffix = "-CH";
 							if (lang != "de" && lang != "fr") {
 								lang = "de";
 							}
@@ -450,7 +450,7 @@ namespace BeautyApp {
 			// string is returned.
 			try {
 				var assembly = typeof(DataStore).GetTypeInfo().Assembly;
-				Stream stream = assembly.GetManifestResourceStream("BeautyApp.Html."+name+"_"+lang+Country+".html");
+				Stream stream = assembly.GetManifestResourceStream("BeautyApp.Html."+name+"_"+lang+countrySuffix+".html");
 				using (var reader = new System.IO.StreamReader(stream))
 				{
 					content = reader.ReadToEnd();

@@ -407,7 +407,7 @@ namespace BeautyApp
 	            if (result.HasValues)
 	            {
 	                var jtoken = result.SelectToken("status");
-                    if (Convert.ToInt32(jtoken.ToString()) == 1)
+                    if (Convert.ToInt32(jtoken.ToString()) == (int)Config.AzureStatusCode.SUCCESS)
 	                {
 	                    return true;
 	                }
@@ -432,7 +432,7 @@ namespace BeautyApp
 	            if (result.HasValues)
 	            {
 	                var jtoken = result.SelectToken("status");
-	                if (Convert.ToInt32(jtoken.ToString()) == 1)
+	                if (Convert.ToInt32(jtoken.ToString()) == (int)Config.AzureStatusCode.SUCCESS)
 	                {
 	                    // The server-issued UserGuid is written back onto the caller's object and
 	                    // stored locally; later calls read it through GetAppUser.
@@ -468,7 +468,7 @@ namespace BeautyApp
 	            if (result.HasValues)
 	            {
 	                var jtoken = result.SelectToken("status");
-	                if (Convert.ToInt32(jtoken.ToString()) == 1)
+	                if (Convert.ToInt32(jtoken.ToString()) == (int)Config.AzureStatusCode.SUCCESS)
 	                {
 	                    return true;
 	                }
@@ -507,7 +507,7 @@ namespace BeautyApp
 				if (result.HasValues)
 				{
 					var jtoken = result.SelectToken("status");
-					if (Convert.ToInt32(jtoken.ToString()) == 1)
+					if (Convert.ToInt32(jtoken.ToString()) == (int)Config.AzureStatusCode.SUCCESS)
 					{
 						// A successful order allows the user to rate this consultant.
 						DataStore.Instance.EnableVotingForConsulant(consulantId);
@@ -536,7 +536,7 @@ namespace BeautyApp
 	            if (result.HasValues)
 	            {
 	                var jtoken = result.SelectToken("status");
-	                if (Convert.ToInt32(jtoken.ToString()) == 1)
+	                if (Convert.ToInt32(jtoken.ToString()) == (int)Config.AzureStatusCode.SUCCESS)
 	                {
 	                    appUser.HasConfirmedMail = 1;
 	                    DataStore.Instance.UpdateAppUser(appUser);
@@ -565,11 +565,11 @@ namespace BeautyApp
 	            if (result.HasValues)
 	            {
 	                var jtoken = result.SelectToken("status");
-	                if (Convert.ToInt32(jtoken.ToString()) == 1)
+	                if (Convert.ToInt32(jtoken.ToString()) == (int)Config.AzureStatusCode.SUCCESS)
 	                {
 	                    // Request type 4 is treated as the rating itself: it closes voting and
 	                    // bumps the local rating count. Every other type opens voting.
-	                    if (rvm.RequestType != 4)
+	                    if (rvm.RequestType != (int)Config.RequestType.VOTE)
 	                    {
 	                        DataStore.Instance.EnableVotingForConsulant(consulantId);
 	                    }
@@ -606,7 +606,7 @@ namespace BeautyApp
 	            if (result.HasValues)
 	            {
 	                var jtoken = result.SelectToken("status");
-	                if (Convert.ToInt32(jtoken.ToString()) == 1)
+	                if (Convert.ToInt32(jtoken.ToString()) == (int)Config.AzureStatusCode.SUCCESS)
 	                {
 	                    return true;
 	                }
@@ -644,14 +644,14 @@ namespace BeautyApp
                 if (result.HasValues)
                 {
                     var jtoken = result.SelectToken("status");
-                    if (Convert.ToInt32(jtoken.ToString()) == 1)
+                    if (Convert.ToInt32(jtoken.ToString()) == (int)Config.AzureStatusCode.SUCCESS)
                     {
                         var tConsul = result.SelectToken("data");
                         consultantsList = tConsul.ToObject<List<Consulant>>();
                         var tParty  = result.SelectToken("partyOffer");
                         partyOfferList = tParty.ToObject<List<ConsulantPartyOffer>>();
                     }
-                    else if (Convert.ToInt32(jtoken.ToString()) == 3)
+                    else if (Convert.ToInt32(jtoken.ToString()) == (int)Config.AzureStatusCode.UNDEFINED)
                     {
                         var tConsul = result.SelectToken("data");
                         consultantsList = tConsul.ToObject<List<Consulant>>();
@@ -691,7 +691,7 @@ namespace BeautyApp
 	                var jtoken = result.SelectToken("status");
 	                switch (Convert.ToInt32(jtoken.ToString()))
 	                {
-	                    case 1:
+	                    case (int)Config.AzureStatusCode.SUCCESS:
 	                        var active = result.SelectToken("codeactive");
 	                        var topConsulant = result.SelectToken("topconsulantid");
 	                        bool isActive = false;
@@ -715,12 +715,12 @@ namespace BeautyApp
 	                        break;
 	                    // Statuses 3 and 0 are handled the same way: not valid, with the generic
 	                    // invalid-coupon message.
-	                    case 3:
+	                    case (int)Config.AzureStatusCode.UNDEFINED:
                             codeResult.ConsulantId = null;
                             codeResult.IsValid = 0;
                             codeResult.Message = AppResources.InvalidCoupon;
 	                        break;
-	                    case 0:
+	                    case (int)Config.AzureStatusCode.ERROR:
                             codeResult.ConsulantId = null;
                             codeResult.IsValid = 0;
                             codeResult.Message = AppResources.InvalidCoupon;
@@ -750,7 +750,7 @@ namespace BeautyApp
                 if (result.HasValues)
                 {
                     var jtoken = result.SelectToken("status");
-                    if (Convert.ToInt32(jtoken.ToString()) == 1)
+                    if (Convert.ToInt32(jtoken.ToString()) == (int)Config.AzureStatusCode.SUCCESS)
                     {
                         return true;
                     }
@@ -781,7 +781,7 @@ namespace BeautyApp
                 if (result.HasValues)
                 {
                     var jtoken = result.SelectToken("status");
-                    if (Convert.ToInt32(jtoken.ToString()) == 1)
+                    if (Convert.ToInt32(jtoken.ToString()) == (int)Config.AzureStatusCode.SUCCESS)
                     {
                         return true;
                     }
