@@ -83,10 +83,10 @@ namespace BeautyApp.Android
 
             // A "param" extra means launch from a notification and takes precedence over any deep
             // link data.
-            string pageType = (string)Intent.GetStringExtra("param");
-            if (pageType != null)
+            string appPage = Intent.GetStringExtra("param");
+            if (appPage != null)
             {                
-                LoadApplication(new App(pageType));
+                LoadApplication(new App(appPage));
             }
             else if (Intent.HasExtra("al_applink_data") || (Intent.Data != null && Intent.Data.Scheme == "jafrabeautyapp"))
             {
@@ -95,7 +95,7 @@ namespace BeautyApp.Android
                 // when the intent has one.
                 var al_applink_data = Intent.GetStringExtra("al_applink_data");
                 string pid = string.Empty;
-                string pageType2 = string.Empty;
+                string pageType = string.Empty;
                 if (al_applink_data != null)
                 {
                     AppLinkUrl deepLinkUrl = new AppLinkUrl(Intent.DataString);
@@ -107,7 +107,7 @@ namespace BeautyApp.Android
                         }
                         if (deepLinkUrl.InputQueryParameters.ContainsKey("pageType"))
                         {
-                            pageType2 = deepLinkUrl.InputQueryParameters["pageType"];
+                            pageType = deepLinkUrl.InputQueryParameters["pageType"];
                         }
                     }
                 }
@@ -122,16 +122,16 @@ namespace BeautyApp.Android
                         }
                         if (queryParameterNames.Contains("pageType"))
                         {
-                            pageType2 = Intent.Data.GetQueryParameter("pageType");
+                            pageType = Intent.Data.GetQueryParameter("pageType");
                         }
                     }
                 }
                 // Both pid and pageType must be present to open a specific page; if either is
                 // missing or empty the app opens on its default start page.
-                if (string.IsNullOrEmpty(pageType2) || string.IsNullOrEmpty(pid))
+                if (string.IsNullOrEmpty(pageType) || string.IsNullOrEmpty(pid))
                     LoadApplication(new App());
                 else
-                    LoadApplication(new App(pid, pageType2));
+                    LoadApplication(new App(pid, pageType));
             }
             else
             {
@@ -139,7 +139,7 @@ namespace BeautyApp.Android
             }
 
             // The push is reported after the app is loaded, whichever launch path was taken.
-            string message = (string)Intent.GetStringExtra("msg");
+            string message = Intent.GetStringExtra("msg");
             if (message != null)
             {
                 Server.Instance.TrackReceivedPush(message);

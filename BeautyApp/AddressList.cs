@@ -32,10 +32,10 @@ namespace BeautyApp
                     return;
                 }
 
-                var theItem = (Contact)e.Item;
+                var contact = (Contact)e.Item;
 
                 // Mailadresse setzen
-                DataStore.Instance.SetBeautyCardMail(theItem.Email);
+                DataStore.Instance.SetBeautyCardMail(contact.Email);
                 // goto next page
                 Navigation.PushAsync(new BeautyCardMessage());
             };
@@ -55,7 +55,7 @@ namespace BeautyApp
 
             this.contactViewModel = new ContactViewModel();
 
-            await this.contactViewModel.BindContcts();
+            await this.contactViewModel.BindContacts();
             // The list gets the new view model's collection each time.
             listView.ItemsSource = this.contactViewModel.ContactList;
         }

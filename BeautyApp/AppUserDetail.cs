@@ -22,10 +22,10 @@ namespace BeautyApp
 		/// page. Every save works on that same instance.
 		/// </summary>
 		AppUser AppUser = DataStore.Instance.GetAppUser();
-		public AppUserDetail(bool gotoNextPage, RequestViewModel rmv)
+		public AppUserDetail(bool gotoNextPage, RequestViewModel request)
 		{
 			GotoNextPage = gotoNextPage;
-			LastRequest = rmv;
+			LastRequest = request;
 			ActIn = new ActivityIndicator{ HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand,  IsRunning = false, IsVisible = false };
 			FirstName = new Entry{Placeholder = Resx.AppResources.FirstName};
 			FirstName.Text = AppUser.FirstName;
@@ -73,22 +73,22 @@ namespace BeautyApp
 			// values.
 			switch (LastRequest.RequestType) 
 			{
-			case 6: 
+			case (int)Config.RequestType.TELL_A_FRIEND: 
 				heading.Text = Resx.AppResources.AppUserTellAFriendInfo;
 				Title = Resx.AppResources.AppUsersTellAFriendTitle;
 				break;
-			case 5: 
+			case (int)Config.RequestType.BEAUTYCARD: 
 				heading.Text = Resx.AppResources.AppUserBeautyCardInfo;
 				Title = Resx.AppResources.AppUsersBeautyCardTitle;
 				SelectConsulant.Text=Resx.AppResources.Next;
 				break;
-			case 2: 
+			case (int)Config.RequestType.COUPON: 
 				heading.Text = Resx.AppResources.AppUserCouponInfo;
 				break;
-			case 7:
+			case (int)Config.RequestType.EDIT_PROFILE:
 				SelectConsulant.Text=Resx.AppResources.Save;
 				break;
-			case 8:
+			case (int)RequestType.Countries:
 				SelectConsulant.Text=Resx.AppResources.Save;
 				break;
 			}
@@ -108,12 +108,12 @@ namespace BeautyApp
 				{
 					AppUser.Country = "NL";
 				}
-				var uc = CountryList.Find(o=>o.Code==AppUser.Country);
-				if (uc != null)
+				var userCountry = CountryList.Find(o=>o.Code==AppUser.Country);
+				if (userCountry != null)
 				{
 					// The Id doubles as the picker position, as set up by the loop above. If the
 					// stored code is not in the list, the selection stays on position 0.
-					Country.SelectedIndex = uc.Id;
+					Country.SelectedIndex = userCountry.Id;
 				}
 			}
 
@@ -162,10 +162,10 @@ namespace BeautyApp
 			{
 				ToolbarItems.Add (new ToolbarItem( Resx.AppResources.Next, null, () => OnBtnSaveClicked(), ToolbarItemOrder.Default, 0));
 			}
-			StackLayout t;
-			if (LastRequest.RequestType == 6)
+			StackLayout formLayout;
+			if (LastRequest.RequestType == (int)Config.RequestType.TELL_A_FRIEND)
 			{
-				t = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
+				formLayout = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
 						heading,
 						Zip,
 						Country, 
@@ -173,7 +173,7 @@ namespace BeautyApp
 					}
 				};
 			}
-			else if (LastRequest.RequestType == 4) 
+			else if (LastRequest.RequestType == (int)Config.RequestType.VOTE) 
 			{
 				// For type 4, Zip and Country sit side by side in two equal-width columns.
 				Grid ZipCountryGrid = new Grid ();
@@ -183,7 +183,7 @@ namespace BeautyApp
 				ZipCountryGrid.Children.Add (Zip, 0, 0);
 				ZipCountryGrid.Children.Add (Country, 1, 0);
 
-				t = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
+				formLayout = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
 						heading,
 						Mail,
 						ZipCountryGrid, 
@@ -193,9 +193,9 @@ namespace BeautyApp
 					}
 				};
 			}
-			else if (LastRequest.RequestType == 5) 
+			else if (LastRequest.RequestType == (int)Config.RequestType.BEAUTYCARD) 
 			{
-				t = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
+				formLayout = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
 						heading,
 						Mail,
 						new SpacerLabel(),
@@ -205,9 +205,9 @@ namespace BeautyApp
 					}
 				};
 			}
-			else if (LastRequest.RequestType == 8) 
+			else if (LastRequest.RequestType == (int)RequestType.Countries) 
 			{
-				t = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
+				formLayout = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
 						heading,
 						Country,
 						new SpacerLabel(),
@@ -215,7 +215,7 @@ namespace BeautyApp
 					}
 				};
 			}
-			else if (LastRequest.RequestType == 0) 
+			else if (LastRequest.RequestType == (int)Config.RequestType.ORDER) 
 			{
 				Grid ZipCity = new Grid ();
 				ZipCity.RowDefinitions.Add (new RowDefinition{ Height = GridLength.Auto });
@@ -229,7 +229,7 @@ namespace BeautyApp
 				FirstnameLastname.ColumnDefinitions.Add (new ColumnDefinition{ Width = new GridLength (1, GridUnitType.Star) });
 				FirstnameLastname.Children.Add (FirstName, 0, 0);
 				FirstnameLastname.Children.Add (LastName, 1, 0);
-				t = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
+				formLayout = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
 						heading,
 						FirstnameLastname,
 						Street,
@@ -245,9 +245,9 @@ namespace BeautyApp
 					} 
 				};
 			}
-			else if (LastRequest.RequestType==7) 
+			else if (LastRequest.RequestType == (int)Config.RequestType.EDIT_PROFILE) 
 			{
-				t = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
+				formLayout = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
 						heading,
 						FirstName,
 						LastName,
@@ -280,7 +280,7 @@ namespace BeautyApp
 				FirstnameLastname.ColumnDefinitions.Add (new ColumnDefinition{ Width = new GridLength (1, GridUnitType.Star) });
 				FirstnameLastname.Children.Add (FirstName, 0, 0);
 				FirstnameLastname.Children.Add (LastName, 1, 0);
-				t = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
+				formLayout = new StackLayout{ Padding = new Thickness(Config.DEFAULT_PADDING), VerticalOptions = LayoutOptions.FillAndExpand, Children = {
 						heading,
 						FirstnameLastname,
 						ZipCity,
@@ -298,7 +298,7 @@ namespace BeautyApp
 			{
 				// On Android the content height is set explicitly: the display height plus 0.12
 				// per child plus 3. For example, 12 children give height + 4.44.
-				t.HeightRequest = DependencyService.Get<IDisplay> ().GetHeight()+(t.Children.Count*0.12)+3;
+				formLayout.HeightRequest = DependencyService.Get<IDisplay> ().GetHeight()+(formLayout.Children.Count*0.12)+3;
 			}
 			Content = new RelativeLayout {
 				VerticalOptions = LayoutOptions.FillAndExpand,
@@ -306,7 +306,7 @@ namespace BeautyApp
 					{ 
 						new ScrollView {
 							VerticalOptions = LayoutOptions.FillAndExpand,
-							Content = t
+							Content = formLayout
 						},  
 						Constraint.Constant (0), 
 						Constraint.Constant (0), 
@@ -428,7 +428,7 @@ namespace BeautyApp
 				var IsNewUser = AppUser.UserGuid == null;
 				// Request types 6 and 8 skip terms, server sync and mail confirmation, and go
 				// straight to navigation.
-				if (LastRequest.RequestType != 6 && LastRequest.RequestType != 8) 
+				if (LastRequest.RequestType != (int)Config.RequestType.TELL_A_FRIEND && LastRequest.RequestType != (int)RequestType.Countries) 
 				{
 					// Acceptance is stored locally as soon as the switch is on, even if the server
 					// send below then fails.
@@ -495,23 +495,23 @@ namespace BeautyApp
 				// pops back instead.
 				if (GotoNextPage) 
 				{
-					if (LastRequest.RequestType == 5) 
+					if (LastRequest.RequestType == (int)Config.RequestType.BEAUTYCARD) 
 					{
 						await Navigation.PushAsync(new BeautyCardMessage());
 					} 
-					else if (LastRequest.RequestType == 4) 
+					else if (LastRequest.RequestType == (int)Config.RequestType.VOTE) 
 					{
 						await Navigation.PushAsync(new Voting());
 					}
-					else if (LastRequest.RequestType == 6) 
+					else if (LastRequest.RequestType == (int)Config.RequestType.TELL_A_FRIEND) 
 					{
 						await Navigation.PushAsync(new ConsulantList (LastRequest, false, null));
 					} 
-					else if (LastRequest.RequestType == 2)
+					else if (LastRequest.RequestType == (int)Config.RequestType.COUPON)
 					{
 						await Navigation.PushAsync(new Coupon (LastRequest));
 					}
-					else if (LastRequest.RequestType == 8) 
+					else if (LastRequest.RequestType == (int)RequestType.Countries) 
 					{
 						await Navigation.PopModalAsync ();
 					}

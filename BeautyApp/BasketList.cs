@@ -115,7 +115,7 @@ namespace BeautyApp
             {
                 if (!this.FinalStep)
                 {
-                    StackLayout technician = new StackLayout
+                    StackLayout wishListView = new StackLayout
                     {
                         Children = 
                         {
@@ -129,14 +129,14 @@ namespace BeautyApp
                         }
                     };
 
-                    Content = technician;
+                    Content = wishListView;
 
                     // Checkout first goes to user details as a shop request in final-step mode.
                     ToolbarItems.Add(new ToolbarItem(BeautyApp.Resx.AppResources.OrderNow, null, () =>
                     {
                         var currentRequestViewModel = new RequestViewModel();
                         currentRequestViewModel.RequestType = (int)Config.RequestType.ORDER;
-                        this.Navigation.PushAsync(new AppUserDetail(gotoNextPage: true, rmv: currentRequestViewModel));
+                        this.Navigation.PushAsync(new AppUserDetail(gotoNextPage: true, request: currentRequestViewModel));
                     }, ToolbarItemOrder.Primary, 0)); 
                 }
                 else

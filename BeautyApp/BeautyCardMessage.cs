@@ -55,12 +55,12 @@ namespace BeautyApp
             Reciepient.Placeholder = "Email";
             Reciepient.Text = storeData.Reciepient;
 
-            var nextButton = new Button
+            var sendButton = new Button
             {
                 Text = Resx.AppResources.Send,
                 Style = Helper.PurpleButton
             };
-            nextButton.Clicked += async (sender, e) =>
+            sendButton.Clicked += async (sender, e) =>
                 {
                     // Entries are stored before validation, so the send call below works on the
                     // values now on screen.
@@ -125,14 +125,14 @@ namespace BeautyApp
             layout.Children.Add(bcImage, 0, 3);
             // The button sits in row 2 and the picture in row 3, so the children are not added in
             // row order.
-            layout.Children.Add(nextButton, 0, 2);
-            Grid.SetColumnSpan(nextButton, 3);
+            layout.Children.Add(sendButton, 0, 2);
+            Grid.SetColumnSpan(sendButton, 3);
             Grid.SetColumnSpan(bcImage, 3);
 
-            var rootGrid = new RelativeLayout();
+            var rootLayout = new RelativeLayout();
             // The indicator is added after the grid with the same size, so it is drawn on top of
             // the form.
-            rootGrid.Children.Add(
+            rootLayout.Children.Add(
                 layout,
                 Constraint.Constant(0),
                 Constraint.Constant(0),
@@ -140,7 +140,7 @@ namespace BeautyApp
                 Constraint.RelativeToParent(parent => parent.Height)
             );
 
-            rootGrid.Children.Add(
+            rootLayout.Children.Add(
                 actIn,
                 Constraint.Constant(0),
                 Constraint.Constant(0),
@@ -148,7 +148,7 @@ namespace BeautyApp
                 Constraint.RelativeToParent(parent => parent.Height)
             );
 
-            Content = rootGrid;
+            Content = rootLayout;
 
             DependencyService.Get<IAnalytics>().Track("Beauty-Card Nachricht schreiben");
         }

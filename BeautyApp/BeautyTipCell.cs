@@ -17,15 +17,15 @@ namespace BeautyApp
             labelSubtitle.SetBinding(Label.TextProperty, "Subtitle");
             labelSubtitle.Font = Font.SystemFontOfSize(NamedSize.Small);
 
-            var productImage = new Image();
-            productImage.SetBinding(Image.SourceProperty, "ThumbImage");
+            var thumbImage = new Image();
+            thumbImage.SetBinding(Image.SourceProperty, "ThumbImage");
 
             var layout = new StackLayout
             {
                 Orientation = StackOrientation.Horizontal,
                 VerticalOptions = LayoutOptions.Center,
                 Children = {
-                    productImage,
+                    thumbImage,
                     new StackLayout {
                         Orientation = StackOrientation.Vertical,
                         VerticalOptions = LayoutOptions.Center,

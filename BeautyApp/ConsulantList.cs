@@ -31,7 +31,7 @@ namespace BeautyApp
 
 			// Request type 3 comes from the become-a-consultant flow, which limits the list to
 			// managers.
-			if(latestRequest.RequestType == 3) {
+			if(latestRequest.RequestType == (int)Config.RequestType.MAKE_MONEY) {
 				// show only managers
 				showManagerOnly = true;
 			}
@@ -52,8 +52,7 @@ namespace BeautyApp
 					return;
 
 				var consulant = (Consulant)e.SelectedItem;
-				var id = consulant.Id;
-				Navigation.PushAsync(new ConsulantDetail(id, latestRequest));
+				Navigation.PushAsync(new ConsulantDetail(consulant.Id, latestRequest));
 
 				((ListView)sender).SelectedItem = null;
 			};
@@ -95,8 +94,7 @@ namespace BeautyApp
 				}
 			};
 			// Track event
-			var analytics = DependencyService.Get<IAnalytics>();
-			analytics.Track("BeraterInnen Liste");
+			DependencyService.Get<IAnalytics>().Track("BeraterInnen Liste");
 		}
 
 		async void OnSearchButtonPressed(object sender, EventArgs e)

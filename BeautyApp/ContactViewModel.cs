@@ -16,7 +16,7 @@ namespace BeautyApp
         /// <summary>
         /// With no address book service registered, the list stays empty.
         /// </summary>
-        public async Task BindContcts()
+        public async Task BindContacts()
         {
             var addressbook = DependencyService.Get<IAddressBookInformation>();
             if (addressbook != null)

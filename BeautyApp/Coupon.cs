@@ -94,8 +94,7 @@ namespace BeautyApp
 				}
 			};
 			// Track event
-			var analytics = DependencyService.Get<IAnalytics>();
-			analytics.Track("Gutschein einlösen");
+			DependencyService.Get<IAnalytics>().Track("Gutschein einlösen");
 		}
 
 		public async void OnUseCouponClicked() {

@@ -224,14 +224,14 @@ namespace BeautyApp
             DependencyService.Get<IAnalytics>().Track("Startseite (Home)");
             // pageType 1 selects a modal landing page. With a null appPage this becomes case 0 and
             // shows LandingPage1. Other appPage values show nothing extra.
-            if (pageType!=null && Convert.ToInt32(pageType) == 1)
+            if (pageType!=null && Convert.ToInt32(pageType) == (int)Config.PageType.LANDING_PAGE)
             {
                 switch (Convert.ToInt32(appPage))
                 {
-                    case 0: //landing 1
+                    case (int)Config.LandingPages.LANDING_PAGE_1: //landing 1
                         Navigation.PushModalAsync(new LandingPage1());
                         break;
-                    case 1: //landing 2
+                    case (int)Config.LandingPages.LANDING_PAGE_2: //landing 2
                         Navigation.PushModalAsync(new LandingPage2());
                         break;
                 }
@@ -249,44 +249,44 @@ namespace BeautyApp
                 {
                     // Home itself is already shown, so nothing is pushed. Numbers outside 0-18
                     // also push nothing.
-                    case 0: //home
+                    case (int)Config.AppPages.HOME: //home
                         break;
-                    case 1: //shop
+                    case (int)Config.AppPages.SHOP: //shop
                         openedPage = new Shop();
                         break;
-                    case 2: // coupon
-                        requestViewModel.RequestType = 2;
+                    case (int)Config.AppPages.COUPON: // coupon
+                        requestViewModel.RequestType = (int)Config.RequestType.COUPON;
                         openedPage= new AppUserDetail(true, requestViewModel);
                         break;
-                    case 3: //party
+                    case (int)Config.AppPages.PARTY: //party
                         openedPage =new Party();
                         break;
-                    case 4: //book consultant
-                        requestViewModel.RequestType = 3;
+                    case (int)Config.AppPages.MAKE_MONEY: //book consultant
+                        requestViewModel.RequestType = (int)Config.RequestType.MAKE_MONEY;
                         openedPage= new AppUserDetail(true, requestViewModel);
                         break;
-                    case 5: //entertainment 1
+                    case (int)Config.AppPages.ENTERTAINMENT: //entertainment 1
                         openedPage = new Entertainment();
                         break;
-                    case 6:
+                    case (int)Config.AppPages.SHOP_FACE:
                         openedPage = new ProductList(Config.ShopCategory.FACE);
                         break;
-                    case 7:
+                    case (int)Config.AppPages.SHOP_BODY:
                         openedPage = new ProductList(Config.ShopCategory.BODY);
                         break;
-                    case 8:
+                    case (int)Config.AppPages.SHOP_FRAGRANCE:
                         openedPage = new ProductList(Config.ShopCategory.FRAGRANCE);
                         break;
-                    case 9:
+                    case (int)Config.AppPages.SHOP_COLOR:
                         openedPage = new ProductList(Config.ShopCategory.COLOR);
                         break;
-                    case 10:
+                    case (int)Config.AppPages.BEAUTY_TIPS:
                         openedPage = new BeautyTipList();
                         break;
-                    case 11:
+                    case (int)Config.AppPages.MIRROR:
                         openedPage = new Mirror();
                         break;
-                    case 12:
+                    case (int)Config.AppPages.BEAUTY_CARDS:
                         // Only valid users reach card selection. Others are sent to enter their
                         // details first with RequestType 5.
                         if (DataStore.Instance.IsValidUser())
@@ -295,26 +295,26 @@ namespace BeautyApp
                         }
                         else
                         {
-                            requestViewModel.RequestType = 5;
+                            requestViewModel.RequestType = (int)Config.RequestType.BEAUTYCARD;
                             openedPage= new AppUserDetail(true, requestViewModel);
                         }
                         break;
-                    case 13:
+                    case (int)Config.AppPages.TELL_A_FRIEND:
                         openedPage = new TellAFriendIntro();
                         break;
-                    case 14:
+                    case (int)Config.AppPages.CATALOG:
                         openedPage2= new Catalog();
                         break;
-                    case 15:
+                    case (int)Config.AppPages.MORE:
                         openedPage = new More();
                         break;
-					case 17:
+					case (int)Config.AppPages.TERMS:
                         openedPage = new Terms();
                         break;
-					case 18:
+					case (int)Config.AppPages.IMPRINT:
                         openedPage = new Imprint();
                         break;
-					case 16:
+					case (int)Config.AppPages.PRIVACY:
                         openedPage = new Privacy();
                         break;
                 }
@@ -346,7 +346,7 @@ namespace BeautyApp
         public void OnCouponClicked()
         {
             RequestViewModel requestViewModel = new RequestViewModel();
-            requestViewModel.RequestType = 2;
+            requestViewModel.RequestType = (int)Config.RequestType.COUPON;
             Navigation.PushAsync(new AppUserDetail(true, requestViewModel));
         }
         public void OnMakeMoneyClicked()

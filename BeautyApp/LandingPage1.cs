@@ -48,7 +48,7 @@ namespace BeautyApp
          async void OnClick()
         {
             // Swaps the app's root page, dropping this modal and everything beneath it.
-            Application.Current.MainPage =new TabBar(4.ToString(),null);
+            Application.Current.MainPage =new TabBar(((int)Config.AppPages.MAKE_MONEY).ToString(),null);
         }
 
         async void OnClose()

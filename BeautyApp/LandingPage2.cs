@@ -50,7 +50,7 @@ namespace BeautyApp
         async void OnClick()
         {
             // Replaces the whole main page rather than pushing, so the modal stack is discarded.
-            Application.Current.MainPage =new TabBar(4.ToString(),null);
+            Application.Current.MainPage =new TabBar(((int)Config.AppPages.MAKE_MONEY).ToString(),null);
         }
 
         async void OnClose()

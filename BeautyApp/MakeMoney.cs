@@ -53,8 +53,7 @@ namespace BeautyApp
 
 			this.Content = scrollView;
 			// Track event
-			var analytics = DependencyService.Get<IAnalytics>();
-			analytics.Track("Geld verdienen / BeraterIn werden");
+			DependencyService.Get<IAnalytics>().Track("Geld verdienen / BeraterIn werden");
 		}
 
 		/// <summary>
@@ -63,7 +62,7 @@ namespace BeautyApp
 		/// </summary>
 		public void OnSelectConsulantClicked() {
 			var latestRequest = new RequestViewModel();
-			latestRequest.RequestType = 3;
+			latestRequest.RequestType = (int)Config.RequestType.MAKE_MONEY;
 			// Day and month are written without leading zeros and the time in 24-hour form, for
 			// example 5.3.2024 00:00:00.
 			latestRequest.DesiredDate = String.Format ("{0:d.M.yyyy HH:mm:ss}",  desiredDate.Date);

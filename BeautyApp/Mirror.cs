@@ -12,8 +12,7 @@ namespace BeautyApp
 			Title = Resx.AppResources.Mirror;
 
 			// Track event
-			var analytics = DependencyService.Get<IAnalytics>();
-			analytics.Track("Spiegel");
+			DependencyService.Get<IAnalytics>().Track("Spiegel");
 		}
 	}
 }

@@ -44,10 +44,9 @@ namespace BeautyApp
             Content = scrollView;
 
             //Tracking
-            var analytics = DependencyService.Get<IAnalytics>();
             // The tracked page name is a fixed key that analytics reports group by; changing it
             // splits the history.
-            analytics.Track("Party machen (Hauptseite)");
+            DependencyService.Get<IAnalytics>().Track("Party machen (Hauptseite)");
         }
 
         void OnPartyClicked()

@@ -51,7 +51,7 @@ namespace BeautyApp
 		public void OnSelectConsulantClicked ()
 		{
 			RequestViewModel requestVM = new RequestViewModel ();
-			requestVM.RequestType = 1;
+			requestVM.RequestType = (int)Config.RequestType.PARTY;
 			// DatePicker.Date carries no time of day, so HH:mm:ss comes out as 00:00:00, e.g.
 			// "5.3.2024 00:00:00".
 			requestVM.DesiredDate = String.Format ("{0:d.M.yyyy HH:mm:ss}", desiredDate.Date);

@@ -49,8 +49,7 @@ namespace BeautyApp
             }, ToolbarItemOrder.Primary, 0));
 
             //Tracking
-            var analytics = DependencyService.Get<IAnalytics>();
-            analytics.Track("Produkt (Shop) Liste");
+            DependencyService.Get<IAnalytics>().Track("Produkt (Shop) Liste");
         }
 
         void RenderView(string searchTerm)

@@ -64,12 +64,12 @@ namespace BeautyApp
             };
 
             //Layout
-            var absoluteLayout = new RelativeLayout();
+            var rootLayout = new RelativeLayout();
             // Scroll view and indicator both fill the whole parent, so the indicator is drawn on
             // top of the form while a send is running.
-            absoluteLayout.Children.Add(ReportLayoutScrollView, Constraint.Constant(0), Constraint.Constant(0), Constraint.RelativeToParent((parent) => { return parent.Width; }), Constraint.RelativeToParent((parent) => { return parent.Height; }));
-            absoluteLayout.Children.Add(actIn, Constraint.Constant(0), Constraint.Constant(0), Constraint.RelativeToParent((parent) => { return parent.Width; }), Constraint.RelativeToParent((parent) => { return parent.Height; }));
-            Content = absoluteLayout;
+            rootLayout.Children.Add(ReportLayoutScrollView, Constraint.Constant(0), Constraint.Constant(0), Constraint.RelativeToParent((parent) => { return parent.Width; }), Constraint.RelativeToParent((parent) => { return parent.Height; }));
+            rootLayout.Children.Add(actIn, Constraint.Constant(0), Constraint.Constant(0), Constraint.RelativeToParent((parent) => { return parent.Width; }), Constraint.RelativeToParent((parent) => { return parent.Height; }));
+            Content = rootLayout;
 
 
             DependencyService.Get<IAnalytics>().Track("Problem melden");

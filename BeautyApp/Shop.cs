@@ -219,8 +219,7 @@ namespace BeautyApp
 			},ToolbarItemOrder.Default,0));
 
 			//Tracking
-			var analytics = DependencyService.Get<IAnalytics>();
-			analytics.Track("Shop (Hauptseite)");
+			DependencyService.Get<IAnalytics>().Track("Shop (Hauptseite)");
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace BeautyApp
                         var nextViewModel = new RequestViewModel();
                         // The request type is fixed here and travels with the view model to the
                         // next page.
-                        nextViewModel.RequestType = 6; // Tell-a-friend
+                        nextViewModel.RequestType = (int)Config.RequestType.TELL_A_FRIEND;
 
                         // No page is opened while offline, so the following pages never start
                         // without a connection.

@@ -19,8 +19,7 @@ namespace BeautyApp
             Content = wv;
 
 			//Tracking
-			var analytics = DependencyService.Get<IAnalytics>();
-			analytics.Track("AGB");
+			DependencyService.Get<IAnalytics>().Track("AGB");
         }
 
         protected override void OnAppearing()
@@ -39,7 +38,7 @@ namespace BeautyApp
             {
                 // Request type 8 is passed as the request to the user details page; the page is
                 // pushed without await.
-                Navigation.PushModalAsync(new AppUserDetail(true, new RequestViewModel { RequestType = 8 }));
+                Navigation.PushModalAsync(new AppUserDetail(true, new RequestViewModel { RequestType = (int)RequestType.Countries }));
             }
         }
     }

@@ -19,9 +19,9 @@ namespace BeautyApp
 		{
 			// Star weights for the text column; with the image column at 1, phones give the image
 			// 1/5 of the width and tablets 1/4.
-			var profileImageWidth = 4;
+			var textColumnWidth = 4;
 			if (Device.Idiom == TargetIdiom.Tablet) {
-				profileImageWidth = 3;
+				textColumnWidth = 3;
 			}
 			testimonials = new Grid () {
 				HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -30,7 +30,7 @@ namespace BeautyApp
 				},
 				ColumnDefinitions = {
 					new ColumnDefinition { Width = new GridLength (1, GridUnitType.Star) },
-					new ColumnDefinition { Width = new GridLength (profileImageWidth, GridUnitType.Star) }
+					new ColumnDefinition { Width = new GridLength (textColumnWidth, GridUnitType.Star) }
 				}
 
 			};
@@ -61,8 +61,8 @@ namespace BeautyApp
 			};
 			switch (requestType) {
 			// Request types 0 and 2 share the same testimonial.
-			case 0:
-			case 2:
+			case (int)Config.RequestType.ORDER:
+			case (int)Config.RequestType.COUPON:
 				stackLayout = new StackLayout {
 					Children = {
 								 	new Label() {
@@ -78,7 +78,7 @@ namespace BeautyApp
 				};
 				profileImage.Source = ImageSource.FromResource ("BeautyApp.Images.MariaM2.jpg");
 				break;	
-			case 3:
+			case (int)Config.RequestType.MAKE_MONEY:
 				stackLayout = new StackLayout {
 					Children = {
 								 	new Label() {
@@ -94,7 +94,7 @@ namespace BeautyApp
 				};
 				profileImage.Source = ImageSource.FromResource ("BeautyApp.Images.JuliaB2.jpg");
 				break;	
-			case 1:
+			case (int)Config.RequestType.PARTY:
 				stackLayout = new StackLayout {
 					Children = {
 								 	new Label() {

@@ -15,7 +15,7 @@ namespace BeautyApp
             Padding = new Thickness(Config.DEFAULT_PADDING);
 
             //ShowAll and ShowLastActiv Buttons
-            ButtonGrid SecondActionButtonGrid = new ButtonGrid();
+            ButtonGrid ShowAllButtonGrid = new ButtonGrid();
             Button ShowAllButton = new Xamarin.Forms.Button
             {
                 Text = AppResources.ShowAllConsulants,
@@ -24,21 +24,21 @@ namespace BeautyApp
             };
             // Column 1 is used so the button sits in the middle column of the ButtonGrid, as on
             // the other pages.
-            SecondActionButtonGrid.Children.Add(ShowAllButton, 1, 0);
+            ShowAllButtonGrid.Children.Add(ShowAllButton, 1, 0);
 
-            ButtonGrid ThirdActionButtonGrid = new ButtonGrid();
-            Button ShowLastActionButton = new Xamarin.Forms.Button
+            ButtonGrid ShowLastActivityButtonGrid = new ButtonGrid();
+            Button ShowLastActivityButton = new Xamarin.Forms.Button
             {
                 Text = AppResources.ShowOnlyLastActivity,
                 Command = new Command(() => OnShowOnlyLastActivity()),
                 Style = Helper.PurpleButton
             };
-            ThirdActionButtonGrid.Children.Add(ShowLastActionButton, 1, 0);
+            ShowLastActivityButtonGrid.Children.Add(ShowLastActivityButton, 1, 0);
 
             StackLayout VotingLayout = new StackLayout();
-            VotingLayout.Children.Add(SecondActionButtonGrid);
+            VotingLayout.Children.Add(ShowAllButtonGrid);
             VotingLayout.Children.Add(new SpacerLabel());
-            VotingLayout.Children.Add(ThirdActionButtonGrid);
+            VotingLayout.Children.Add(ShowLastActivityButtonGrid);
             Content = VotingLayout; 
 
             DependencyService.Get<IAnalytics>().Track("Voting");
@@ -51,7 +51,7 @@ namespace BeautyApp
         private void OnShowAllClicked()
         {
             RequestViewModel ConsulantRequest = new RequestViewModel();
-            ConsulantRequest.RequestType = 4;
+            ConsulantRequest.RequestType = (int)Config.RequestType.VOTE;
             Navigation.PushAsync(new ConsulantList(ConsulantRequest, false, null));
         }
 
@@ -62,7 +62,7 @@ namespace BeautyApp
         private void OnShowOnlyLastActivity()
         {
             RequestViewModel ConsulantRequest = new RequestViewModel();
-            ConsulantRequest.RequestType = 4;
+            ConsulantRequest.RequestType = (int)Config.RequestType.VOTE;
             Navigation.PushAsync(new ConsulantList(ConsulantRequest, true, null));
         }
     }

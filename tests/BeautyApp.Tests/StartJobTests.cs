@@ -138,7 +138,7 @@ namespace BeautyApp.Tests
 			var contacts = new ContactViewModel();
 			var bound = new ListView { BindingContext = contacts };
 			bound.SetBinding(ListView.ItemsSourceProperty, nameof(ContactViewModel.ContactList));
-			contacts.BindContcts().Wait();
+			contacts.BindContacts().Wait();
 			Assert.Equal(2, bound.ItemsSource.Cast<object>().Count());
 			Screen.Tap("Zander Zoe");
 			phone.On<BeautyCardMessage>();
